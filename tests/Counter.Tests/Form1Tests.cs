@@ -57,7 +57,7 @@ namespace Counter.Tests
 						{
 							control.Text = fileName;
 						}
-						if (control is Button && control.Text == (fileName == null ? "Cancel" : dialog.Text == "Open" ? "Open" : "Save"))
+						if (control is Button && (fileName == null ? control.Text == "Cancel" : control.Text == "Open" || control.Text == "Save"))
 						{
 							answer = (Button)control;
 						}
