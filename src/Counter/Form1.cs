@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Counter
@@ -50,9 +52,14 @@ namespace Counter
 				openFileDialog.Filter = "画像ファイル(*.jpg;*.png;*.bmp;*.tif)|*.jpg;*.png;*.bmp;*.tif";
 				if (openFileDialog.ShowDialog() == DialogResult.OK)
 				{
-					originalImage = Image.FromFile(openFileDialog.FileName);
+					using (Image image = Image.FromFile(openFileDialog.FileName))
+					{
+						originalImage?.Dispose();
+						originalImage = new Bitmap(image);
+					}
+					temporaryImage?.Dispose();
 					temporaryImage = new Bitmap(originalImage);
-					pictureBox1.Image = new Bitmap(originalImage);
+					btnReset_Click(sender, e);
 				}
 			}
 		}
@@ -61,7 +68,9 @@ namespace Counter
 		{
 			if (originalImage != null)
 			{
+				Image shownImage = pictureBox1.Image;
 				pictureBox1.Image = new Bitmap(originalImage);
+				shownImage?.Dispose();
 			}
 			clickedPoints.Clear();
 			pictureBox1.Invalidate();
@@ -77,17 +86,21 @@ namespace Counter
 
 		private void btnSaveImg_Click(object sender, EventArgs e)
 		{
-			Bitmap bitmap = new Bitmap(pictureBox1.Width, pictureBox1.Height);
-			// Dots exist only in Paint output, not in Image, so capturing the control puts them
-			// into the file.
-			pictureBox1.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
-			SaveFileDialog saveFileDialog = new SaveFileDialog();
-			saveFileDialog.Filter = "JPEG Image|*.jpg|Bitmap Image|*.bmp|PNG Image|*.png";
-			if (saveFileDialog.ShowDialog() == DialogResult.OK)
+			using (Bitmap bitmap = new Bitmap(pictureBox1.Width, pictureBox1.Height))
 			{
-				bitmap.Save(saveFileDialog.FileName);
+				// Dots exist only in Paint output, not in Image, so capturing the control puts them
+				// into the file.
+				pictureBox1.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+				using (SaveFileDialog saveFileDialog = new SaveFileDialog())
+				{
+					saveFileDialog.Filter = "JPEG Image|*.jpg|Bitmap Image|*.bmp|PNG Image|*.png";
+					if (saveFileDialog.ShowDialog() == DialogResult.OK)
+					{
+						string extension = Path.GetExtension(saveFileDialog.FileName).ToLowerInvariant();
+						bitmap.Save(saveFileDialog.FileName, extension == ".jpg" ? ImageFormat.Jpeg : extension == ".bmp" ? ImageFormat.Bmp : ImageFormat.Png);
+					}
+				}
 			}
-			bitmap.Dispose();
 		}
 	}
 }
