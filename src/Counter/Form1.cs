@@ -28,8 +28,7 @@ namespace Counter
 		{
 			clickedPoints.Add(e.Location);
 			pictureBox1.Invalidate();
-			Point location = e.Location;
-			richTextBox1.AppendText($"{location.X}   {location.Y}\n");
+			richTextBox1.AppendText($"{e.X}   {e.Y}\n");
 			// Stays equal to clickedPoints.Count; reset clears both together.
 			dotCount++;
 			txtBoxCount.Text = dotCount.ToString();
